@@ -1,0 +1,53 @@
+using _VL_Core_.No_;
+using _VL_Core_;
+using VL.Core.CompilerServices;
+using VL.Core;
+using VL.Core.Reactive;
+using VL.Lib.Reactive;
+using VL.CoreLib;
+using _VL_CoreLib_;
+namespace _callmenamesM2023M04M27_02_
+{
+    public struct __AdaptiveImplementations__VH8etmwYNzAQWbr3lz76wr : _CoreLibBasics_.Math.Adaptive.IAdaptiveOperatorDivide<float>, _CoreLibBasics_.Math.Adaptive.IAdaptiveOperatorMinus<float>, _CoreLibBasics_.Math.Adaptive.IAdaptiveOperatorMultiply<float>, _CoreLibBasics_.Math.Adaptive.IAdaptiveOperatorPlus<float>
+    {
+        public void OperatorDivide(float Input_In, float Input_2_In, out float Output_Out)
+        {
+            float _out = (float)Input_In / Input_2_In;
+            Output_Out = _out;
+        }
+        
+        public void OperatorMinus(float Input_In, float Input_2_In, out float Output_Out)
+        {
+            float _out = Input_In - Input_2_In;
+            Output_Out = _out;
+        }
+        
+        public void OperatorMultiply(float Input_In, float Input_2_In, out float Output_Out)
+        {
+            float _out = Input_In * Input_2_In;
+            Output_Out = _out;
+        }
+        
+        public void OperatorPlus(float Input_In, float Input_2_In, out float Output_Out)
+        {
+            float _out = Input_In + Input_2_In;
+            Output_Out = _out;
+        }
+    }
+    
+    
+    //INITIALIZER
+    
+    public sealed class VH8etmwYNzAQWbr3lz76wrInitializer : VL.Core.CompilerServices.AssemblyInitializer<VH8etmwYNzAQWbr3lz76wrInitializer>
+    {
+        protected sealed override void RegisterServices(VL.Core.IVLFactory factory)
+        {
+            _VL_CoreLib_.LMFQrbYrtQvO4pn4vSywS3Initializer.Default.Init(factory); //VL.CoreLib ()
+            _VL_Stride_.DZTiJFhHydJQMleZQmJvQjInitializer.Default.Init(factory); //VL.Stride ()
+            
+            _ = factory.OnlyStaticServices;
+            
+            
+        }
+    }
+}
