@@ -6,6 +6,7 @@ using VL.Core.Reactive;
 using VL.Lib.Reactive;
 using VL.CoreLib;
 using _VL_CoreLib_;
+[assembly: VL.Core.CompilerServices.AssemblyInitializer(typeof(_callmenamesM2023M04M27_02_.VH8etmwYNzAQWbr3lz76wrInitializer))]
 namespace _callmenamesM2023M04M27_02_
 {
     public struct __AdaptiveImplementations__VH8etmwYNzAQWbr3lz76wr : _CoreLibBasics_.Math.Adaptive.IAdaptiveOperatorDivide<float>, _CoreLibBasics_.Math.Adaptive.IAdaptiveOperatorMinus<float>, _CoreLibBasics_.Math.Adaptive.IAdaptiveOperatorMultiply<float>, _CoreLibBasics_.Math.Adaptive.IAdaptiveOperatorPlus<float>
