@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Stride.Core.Mathematics;
 using Stride.Engine;
@@ -51,16 +52,15 @@ public class PatchTests
     }
 
     [Fact]
-    public void Main_opens_the_Stride_window_and_returns_once_it_is_closed()
+    public async Task Main_opens_the_Stride_window_and_returns_once_it_is_closed()
     {
         var domain = AppDomain.CreateDomain("callmenames", null, AppDomain.CurrentDomain.SetupInformation);
         try
         {
             var runner = (MainRunner)domain.CreateInstanceAndUnwrap(typeof(MainRunner).Assembly.FullName, typeof(MainRunner).FullName);
-            var run = new System.Threading.Tasks.Task<Rectangle>(runner.RunAndCloseTheStrideWindow, System.Threading.Tasks.TaskCreationOptions.LongRunning);
-            run.Start();
-            Assert.True(run.Wait(TimeSpan.FromSeconds(30)), "Main did not return");
-            Assert.Equal(new Rectangle(770, 93, 786, 432), run.Result);
+            var run = Task.Factory.StartNew(runner.RunAndCloseTheStrideWindow, TaskCreationOptions.LongRunning);
+            Assert.True(run == await Task.WhenAny(run, Task.Delay(TimeSpan.FromSeconds(30))), "Main did not return");
+            Assert.Equal(new Rectangle(770, 93, 786, 432), await run);
         }
         finally
         {
