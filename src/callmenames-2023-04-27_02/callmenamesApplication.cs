@@ -110,78 +110,78 @@ namespace _callmenamesM2023M04M27_02_.Main
 
         public callmenamesM2023M04M27_02Application_RRKZ2oy2PvzPsTvRG6iE8t Update()
         {
-            var p_pet3 = __slot_QPwjqSQgNJjMzrr2sCyfzn;
-            var p_blu3 = __slot_BDbjN1fSmuSQObPJGqIbVd;
-            var p_gdS3 = __slot_Lmjf6PDjF5yLDnXZa3zGRZ;
-            var p_QfR3 = __slot_CARzZcM3IHoMCNkRDrji7q;
-            var p_0Y05 = __slot_UWZDNymLMSvMIz5fX6SBn8;
-            var p_nGT5 = false;
-            var n_op12 = (int)1;
-            var p_a3s0 = n_op12 != 0 ? __p_TNEr72qfDZJB6yHt0x8HfO.Update(p_gdS3, p_nGT5) : __p_TNEr72qfDZJB6yHt0x8HfO;
-            _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD p_Cxj1;
-            System.Single p_eDk1;
-            System.Boolean p_Oxl1;
-            System.Int32 p_TPl1;
-            p_Cxj1 = p_a3s0.GetValues(out p_eDk1,out p_Oxl1,out p_TPl1);
-            var p_ZLZ6 = (System.Single)0;
-            var c_cR3C = new Stride.Core.Mathematics.Vector3(p_eDk1, p_ZLZ6, p_eDk1);
-            var c_GHUd = _CoreLibBasics_._3D.Matrix._Operations_.CreateDefault();
-            var c_UxCd = __c_PU6afpajRcaMLN7kzSfuig;
-            var c_mqbd = _CoreLibBasics_._3D.Vector3._Operations_.CreateDefault();
-            Stride.Core.Mathematics.Matrix c_eOFb = default;
-            _CoreLibBasics_._3D.Transform._Operations_.TransformSRT(c_GHUd, c_UxCd, c_cR3C, c_mqbd, ref c_eOFb);
-            var n_3XK7 = (System.Int32)1;
-            var p_j7L7 = n_3XK7 != 0 ? __p_DgNuvhHsnMZKPGeTIb0k1I.SetTransformation(c_eOFb) : __p_DgNuvhHsnMZKPGeTIb0k1I;
-            var p_ned9 = false;
-            var n_Amh7 = (int)1;
-            var p_IYv7 = n_Amh7 != 0 ? __p_RF5KpJ3F4lpWLO75jE7C8w.Update(p_0Y05, p_ned9) : __p_RF5KpJ3F4lpWLO75jE7C8w;
-            _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD p_esk7;
-            System.Single p_lu1x;
-            System.Boolean p_7lV9;
-            System.Int32 p_EBy6;
-            p_esk7 = p_IYv7.GetValues(out p_lu1x,out p_7lV9,out p_EBy6);
-            System.Single p_x6B9 = default;
-            _CoreLibBasics_.Math._Operations_.SineWave(p_lu1x, ref p_x6B9);
-            var p_DqX6 = (System.Single)0.2;
-            var p_UHC9 = (System.Single)1.11;
-            System.Single p_3ckb = default;
-            _CoreLibBasics_.Math.Ranges.Generic.Advanced._Operations_.Map<System.Single, __AdaptiveImplementations__VH8etmwYNzAQWbr3lz76wr>(p_x6B9, p_pet3, p_blu3, p_DqX6, p_UHC9, ref p_3ckb);
-            var p_XVW6 = 16;
-            var n_z5n7 = (int)1;
-            var p_p8b7 = n_z5n7 != 0 ? p_j7L7.SetupModel(p_3ckb, p_XVW6) : p_j7L7;
-            VL.Stride.Shaders.ShaderFX.SetVar<Stride.Core.Mathematics.Vector4> p_akQi = default;
-            var p_Ej9i = __p_MfBBibC3AENTraXAPW95Nv.Update(ref p_akQi);
-            VL.Core.CompilationHelper.WritePin<VL.Stride.Shaders.ShaderFX.SetVar<Stride.Core.Mathematics.Vector4>>(__p_DIldyRhTBMBQcDzAUGwuXN.Inputs[0], ref p_akQi);
-            VL.Stride.Shaders.ShaderFX.SetVar<System.Single> p_S7tI = default;
-            var p_WMbH = __p_SF0O340GV4ZKHtcULQs31A.Update(ref p_S7tI);
-            VL.Core.CompilationHelper.WritePin<VL.Stride.Shaders.ShaderFX.SetVar<System.Single>>(__p_DIldyRhTBMBQcDzAUGwuXN.Inputs[1], ref p_S7tI);
-            Stride.Rendering.Materials.MaterialEmissiveMapFeature p_TbcJ;
-            VL.Core.CompilationHelper.ReadPin<Stride.Rendering.Materials.MaterialEmissiveMapFeature>(__p_DIldyRhTBMBQcDzAUGwuXN.Outputs[0], out p_TbcJ);
-            Stride.Rendering.Materials.IMaterialEmissiveFeature p_yRJJ = p_TbcJ;
-            var n_wDqL = (int)1;
-            var p_XsML = n_wDqL != 0 ? __p_JIAlzq8dzaCMEBrN9uPUTh.SetEmissive(p_yRJJ) : __p_JIAlzq8dzaCMEBrN9uPUTh;
-            Stride.Rendering.Material p_58jN = default;
-            var p_bfMN = p_XsML.Update(ref p_58jN);
-            var n_V9iM = (int)1;
-            var p_klxM = n_V9iM != 0 ? p_p8b7.SetMaterial(p_58jN) : p_p8b7;
+            var p_mapInputMinimum = __slot_QPwjqSQgNJjMzrr2sCyfzn;
+            var p_mapInputMaximum = __slot_BDbjN1fSmuSQObPJGqIbVd;
+            var p_rotationPeriod = __slot_Lmjf6PDjF5yLDnXZa3zGRZ;
+            var p_lightPeriod = __slot_CARzZcM3IHoMCNkRDrji7q;
+            var p_radiusPeriod = __slot_UWZDNymLMSvMIz5fX6SBn8;
+            var p_rotationPause = false;
+            var n_rotationLfo = (int)1;
+            var p_rotationLfoUpdated = n_rotationLfo != 0 ? __p_TNEr72qfDZJB6yHt0x8HfO.Update(p_rotationPeriod, p_rotationPause) : __p_TNEr72qfDZJB6yHt0x8HfO;
+            _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD p_rotationLfo;
+            System.Single p_rotationPhase;
+            System.Boolean p_rotationOnNewCycle;
+            System.Int32 p_rotationCycles;
+            p_rotationLfo = p_rotationLfoUpdated.GetValues(out p_rotationPhase,out p_rotationOnNewCycle,out p_rotationCycles);
+            var p_rotationY = (System.Single)0;
+            var c_rotation = new Stride.Core.Mathematics.Vector3(p_rotationPhase, p_rotationY, p_rotationPhase);
+            var c_inputTransformation = _CoreLibBasics_._3D.Matrix._Operations_.CreateDefault();
+            var c_scaling = __c_PU6afpajRcaMLN7kzSfuig;
+            var c_translation = _CoreLibBasics_._3D.Vector3._Operations_.CreateDefault();
+            Stride.Core.Mathematics.Matrix c_sphereTransformation = default;
+            _CoreLibBasics_._3D.Transform._Operations_.TransformSRT(c_inputTransformation, c_scaling, c_rotation, c_translation, ref c_sphereTransformation);
+            var n_sphereTransformation = (System.Int32)1;
+            var p_sphereWithTransformation = n_sphereTransformation != 0 ? __p_DgNuvhHsnMZKPGeTIb0k1I.SetTransformation(c_sphereTransformation) : __p_DgNuvhHsnMZKPGeTIb0k1I;
+            var p_radiusPause = false;
+            var n_radiusLfo = (int)1;
+            var p_radiusLfoUpdated = n_radiusLfo != 0 ? __p_RF5KpJ3F4lpWLO75jE7C8w.Update(p_radiusPeriod, p_radiusPause) : __p_RF5KpJ3F4lpWLO75jE7C8w;
+            _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD p_radiusLfo;
+            System.Single p_radiusPhase;
+            System.Boolean p_radiusOnNewCycle;
+            System.Int32 p_radiusCycles;
+            p_radiusLfo = p_radiusLfoUpdated.GetValues(out p_radiusPhase,out p_radiusOnNewCycle,out p_radiusCycles);
+            System.Single p_radiusWave = default;
+            _CoreLibBasics_.Math._Operations_.SineWave(p_radiusPhase, ref p_radiusWave);
+            var p_radiusMinimum = (System.Single)0.2;
+            var p_radiusMaximum = (System.Single)1.11;
+            System.Single p_radius = default;
+            _CoreLibBasics_.Math.Ranges.Generic.Advanced._Operations_.Map<System.Single, __AdaptiveImplementations__VH8etmwYNzAQWbr3lz76wr>(p_radiusWave, p_mapInputMinimum, p_mapInputMaximum, p_radiusMinimum, p_radiusMaximum, ref p_radius);
+            var p_tessellation = 16;
+            var n_sphereModel = (int)1;
+            var p_sphereWithModel = n_sphereModel != 0 ? p_sphereWithTransformation.SetupModel(p_radius, p_tessellation) : p_sphereWithTransformation;
+            VL.Stride.Shaders.ShaderFX.SetVar<Stride.Core.Mathematics.Vector4> p_emissiveMap = default;
+            var p_colorMap = __p_MfBBibC3AENTraXAPW95Nv.Update(ref p_emissiveMap);
+            VL.Core.CompilationHelper.WritePin<VL.Stride.Shaders.ShaderFX.SetVar<Stride.Core.Mathematics.Vector4>>(__p_DIldyRhTBMBQcDzAUGwuXN.Inputs[0], ref p_emissiveMap);
+            VL.Stride.Shaders.ShaderFX.SetVar<System.Single> p_emissiveIntensity = default;
+            var p_valueMap = __p_SF0O340GV4ZKHtcULQs31A.Update(ref p_emissiveIntensity);
+            VL.Core.CompilationHelper.WritePin<VL.Stride.Shaders.ShaderFX.SetVar<System.Single>>(__p_DIldyRhTBMBQcDzAUGwuXN.Inputs[1], ref p_emissiveIntensity);
+            Stride.Rendering.Materials.MaterialEmissiveMapFeature p_emissive;
+            VL.Core.CompilationHelper.ReadPin<Stride.Rendering.Materials.MaterialEmissiveMapFeature>(__p_DIldyRhTBMBQcDzAUGwuXN.Outputs[0], out p_emissive);
+            Stride.Rendering.Materials.IMaterialEmissiveFeature p_emissiveFeature = p_emissive;
+            var n_materialEmissive = (int)1;
+            var p_materialWithEmissive = n_materialEmissive != 0 ? __p_JIAlzq8dzaCMEBrN9uPUTh.SetEmissive(p_emissiveFeature) : __p_JIAlzq8dzaCMEBrN9uPUTh;
+            Stride.Rendering.Material p_material = default;
+            var p_pbrMaterial = p_materialWithEmissive.Update(ref p_material);
+            var n_sphereMaterial = (int)1;
+            var p_sphereWithMaterial = n_sphereMaterial != 0 ? p_sphereWithModel.SetMaterial(p_material) : p_sphereWithModel;
             Stride.Engine.Entity p_sphereEntity = default;
-            var p_sphere = p_klxM.Update(ref p_sphereEntity);
-            var p_EzyM = false;
-            var n_Ueu7 = (int)1;
-            var p_gDQ7 = n_Ueu7 != 0 ? __p_GaGqtB6kBiYWPqSqLmePnU.Update(p_QfR3, p_EzyM) : __p_GaGqtB6kBiYWPqSqLmePnU;
-            _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD p_G738;
-            System.Single p_Oq84;
-            System.Boolean p_TEi8;
-            System.Int32 p_fp78;
-            p_G738 = p_gDQ7.GetValues(out p_Oq84,out p_TEi8,out p_fp78);
-            var c_IbY4 = __c_N2WKZKw6OosMyCp4ZgOWLQ;
-            var c_7z55 = __c_IljbCJFRHStOyysat8RXak;
-            var c_cZM5 = __c_OniogzP63ftP2sAPKHEfLB;
-            var n_pSg4 = (int)1;
-            var p_D8s3 = n_pSg4 != 0 ? __p_O9lRy8mfkWoIBWFM5dvia0.SetupLight(c_IbY4, c_7z55, c_cZM5, p_Oq84) : __p_O9lRy8mfkWoIBWFM5dvia0;
-            var p_e2E4 = true;
+            var p_sphere = p_sphereWithMaterial.Update(ref p_sphereEntity);
+            var p_lightPause = false;
+            var n_lightLfo = (int)1;
+            var p_lightLfoUpdated = n_lightLfo != 0 ? __p_GaGqtB6kBiYWPqSqLmePnU.Update(p_lightPeriod, p_lightPause) : __p_GaGqtB6kBiYWPqSqLmePnU;
+            _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD p_lightLfo;
+            System.Single p_lightIntensity;
+            System.Boolean p_lightOnNewCycle;
+            System.Int32 p_lightCycles;
+            p_lightLfo = p_lightLfoUpdated.GetValues(out p_lightIntensity,out p_lightOnNewCycle,out p_lightCycles);
+            var c_lightPosition = __c_N2WKZKw6OosMyCp4ZgOWLQ;
+            var c_lightTarget = __c_IljbCJFRHStOyysat8RXak;
+            var c_lightColor = __c_OniogzP63ftP2sAPKHEfLB;
+            var n_lightSetup = (int)1;
+            var p_lightWithSetup = n_lightSetup != 0 ? __p_O9lRy8mfkWoIBWFM5dvia0.SetupLight(c_lightPosition, c_lightTarget, c_lightColor, p_lightIntensity) : __p_O9lRy8mfkWoIBWFM5dvia0;
+            var p_lightEnabled = true;
             Stride.Engine.Entity p_lightEntity = default;
-            var p_2PQ4 = p_D8s3.Update(p_e2E4, ref p_lightEntity);
+            var p_light = p_lightWithSetup.Update(p_lightEnabled, ref p_lightEntity);
             var p_scenes = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Engine.Scene>();
             var p_sceneEnabled = true;
             var p_childBuilder = VL.Core.CompilerServices.CollectionBuilders.GetBuilder<Stride.Engine.Entity>(__pin_group_Child_In_G10mLxfH61AYtrk379fulp, 2);
@@ -190,16 +190,16 @@ namespace _callmenamesM2023M04M27_02_.Main
             var p_children = p_childBuilder.Commit();
             Stride.Engine.SceneInstance p_sceneInstance = default;
             var p_rootScene = __p_G10mLxfH61AYtrk379fulp.Update(p_children, p_scenes, p_sceneEnabled, ref p_sceneInstance);
-            var p_bloomInput1 = (System.Single)1.77;
-            VL.Core.CompilationHelper.WritePin<System.Single>(__p_GSBKIMBdb6rOkTRK4QuS1l.Inputs[1], ref p_bloomInput1);
-            var p_bloomInput2 = (System.Single)3.63;
-            VL.Core.CompilationHelper.WritePin<System.Single>(__p_GSBKIMBdb6rOkTRK4QuS1l.Inputs[2], ref p_bloomInput2);
+            var p_bloomAmount = (System.Single)1.77;
+            VL.Core.CompilationHelper.WritePin<System.Single>(__p_GSBKIMBdb6rOkTRK4QuS1l.Inputs[1], ref p_bloomAmount);
+            var p_bloomSigmaRatio = (System.Single)3.63;
+            VL.Core.CompilationHelper.WritePin<System.Single>(__p_GSBKIMBdb6rOkTRK4QuS1l.Inputs[2], ref p_bloomSigmaRatio);
             var c_distortion = __c_VFEAnf5NbcSMfHnQv73FJl;
             VL.Core.CompilationHelper.WritePin<Stride.Core.Mathematics.Vector2>(__p_GSBKIMBdb6rOkTRK4QuS1l.Inputs[3], ref c_distortion);
-            var p_bloomInput5 = true;
-            VL.Core.CompilationHelper.WritePin<System.Boolean>(__p_GSBKIMBdb6rOkTRK4QuS1l.Inputs[5], ref p_bloomInput5);
-            var p_bloomInput6 = true;
-            VL.Core.CompilationHelper.WritePin<System.Boolean>(__p_GSBKIMBdb6rOkTRK4QuS1l.Inputs[6], ref p_bloomInput6);
+            var p_bloomStableConvolution = true;
+            VL.Core.CompilationHelper.WritePin<System.Boolean>(__p_GSBKIMBdb6rOkTRK4QuS1l.Inputs[5], ref p_bloomStableConvolution);
+            var p_bloomEnabled = true;
+            VL.Core.CompilationHelper.WritePin<System.Boolean>(__p_GSBKIMBdb6rOkTRK4QuS1l.Inputs[6], ref p_bloomEnabled);
             Stride.Rendering.Images.Bloom p_bloom;
             VL.Core.CompilationHelper.ReadPin<Stride.Rendering.Images.Bloom>(__p_GSBKIMBdb6rOkTRK4QuS1l.Outputs[0], out p_bloom);
             var n_bloom = (int)1;
@@ -207,128 +207,128 @@ namespace _callmenamesM2023M04M27_02_.Main
             Stride.Rendering.Images.PostProcessingEffects p_effects = default;
             var p_postFxUpdated = p_postFx.Update(ref p_effects);
             Stride.Rendering.Images.IPostProcessingEffects p_postEffects = p_effects;
-            Stride.Engine.Entity p_Ry95 = null;
+            Stride.Engine.Entity p_camera = null;
             var p_c2a5 = true;
-            var p_TL67 = "Stride";
+            var p_title = "Stride";
             var c_clearColor = __c_LzYxf3BLuzfMp0ttfT2dh1;
             var p_clearEnabled = true;
             var p_postFxEnabled = true;
-            var p_pueR = VL.Core.CompilationHelper.Deserialize<Stride.Rendering.RenderGroupMask>("All", false, null, null);
+            var p_renderGroupMask = VL.Core.CompilationHelper.Deserialize<Stride.Rendering.RenderGroupMask>("All", false, null, null);
             var p_unmR = true;
-            var p_5Sob = "VLEffectMain";
+            var p_effectName = "VLEffectMain";
             var p_renderers = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<_VL_Stride_Engine_.Stride.Rendering.IAdditionalSceneRenderer_I>();
-            var p_5vpK = true;
+            var p_windowEnabled = true;
             Stride.Games.GameWindow p_gameWindow = default;
-            var p_lFnN = __p_NZzBN9OSPnrPfyubbjDVVO.Update(p_sceneInstance, p_Ry95, p_c2a5, p_TL67, c_clearColor, p_clearEnabled, p_postEffects, p_postFxEnabled, p_pueR, p_unmR, p_5Sob, p_renderers, p_5vpK, ref p_gameWindow);
+            var p_sceneWindow = __p_NZzBN9OSPnrPfyubbjDVVO.Update(p_sceneInstance, p_camera, p_c2a5, p_title, c_clearColor, p_clearEnabled, p_postEffects, p_postFxEnabled, p_renderGroupMask, p_unmR, p_effectName, p_renderers, p_windowEnabled, ref p_gameWindow);
             var p_hue = (System.Single)2.59;
             var p_saturation = (System.Single)2.34;
             var p_lightness = (System.Single)1.18;
             var p_alpha = (System.Single)0.69;
-            var c_l0D7 = VL.Lib.ColorMath.ColorConversions.FromHSL(p_hue, p_saturation, p_lightness, p_alpha);
-            var c_Wv16 = c_l0D7;
-            var p_MeW7 = true;
+            var c_color = VL.Lib.ColorMath.ColorConversions.FromHSL(p_hue, p_saturation, p_lightness, p_alpha);
+            var c_fallbackColor = c_color;
+            var p_premultiplyAlpha = true;
             var p_2WM1 = false;
-            var n_2xA7 = (int)1;
-            var p_FPY2 = n_2xA7 != 0 ? p_Ej9i.SetFallbackColor(c_Wv16, p_MeW7, p_2WM1) : p_Ej9i;
-            var c_etS7 = (System.Single)1.1;
-            var n_47B7 = (int)1;
-            var p_BzC7 = n_47B7 != 0 ? p_WMbH.SetFallbackValue(c_etS7) : p_WMbH;
-            var p_rIV9 = this;
+            var n_colorMapFallback = (int)1;
+            var p_colorMapWithFallback = n_colorMapFallback != 0 ? p_colorMap.SetFallbackColor(c_fallbackColor, p_premultiplyAlpha, p_2WM1) : p_colorMap;
+            var c_fallbackValue = (System.Single)1.1;
+            var n_valueMapFallback = (int)1;
+            var p_valueMapWithFallback = n_valueMapFallback != 0 ? p_valueMap.SetFallbackValue(c_fallbackValue) : p_valueMap;
+            var p_result = this;
             if(this.__GetContext__().IsImmutable)
             {
-                var p_rxS0 = default(callmenamesM2023M04M27_02Application_RRKZ2oy2PvzPsTvRG6iE8t);
-                if (p_Cxj1 == __p_TNEr72qfDZJB6yHt0x8HfO && p_sphere == __p_DgNuvhHsnMZKPGeTIb0k1I && p_esk7 == __p_RF5KpJ3F4lpWLO75jE7C8w && p_FPY2 == __p_MfBBibC3AENTraXAPW95Nv && __p_DIldyRhTBMBQcDzAUGwuXN == __p_DIldyRhTBMBQcDzAUGwuXN && p_BzC7 == __p_SF0O340GV4ZKHtcULQs31A && p_bfMN == __p_JIAlzq8dzaCMEBrN9uPUTh && p_G738 == __p_GaGqtB6kBiYWPqSqLmePnU && p_2PQ4 == __p_O9lRy8mfkWoIBWFM5dvia0 && p_children == __pin_group_Child_In_G10mLxfH61AYtrk379fulp && p_rootScene == __p_G10mLxfH61AYtrk379fulp && __p_GSBKIMBdb6rOkTRK4QuS1l == __p_GSBKIMBdb6rOkTRK4QuS1l && p_postFxUpdated == __p_Jl3ipAxCaJnRLeOahB3Mqp && p_lFnN == __p_NZzBN9OSPnrPfyubbjDVVO && (c_l0D7 == __slot_OFk2aDwHTInOLRhEnCKPgz))
+                var p_instance = default(callmenamesM2023M04M27_02Application_RRKZ2oy2PvzPsTvRG6iE8t);
+                if (p_rotationLfo == __p_TNEr72qfDZJB6yHt0x8HfO && p_sphere == __p_DgNuvhHsnMZKPGeTIb0k1I && p_radiusLfo == __p_RF5KpJ3F4lpWLO75jE7C8w && p_colorMapWithFallback == __p_MfBBibC3AENTraXAPW95Nv && __p_DIldyRhTBMBQcDzAUGwuXN == __p_DIldyRhTBMBQcDzAUGwuXN && p_valueMapWithFallback == __p_SF0O340GV4ZKHtcULQs31A && p_pbrMaterial == __p_JIAlzq8dzaCMEBrN9uPUTh && p_lightLfo == __p_GaGqtB6kBiYWPqSqLmePnU && p_light == __p_O9lRy8mfkWoIBWFM5dvia0 && p_children == __pin_group_Child_In_G10mLxfH61AYtrk379fulp && p_rootScene == __p_G10mLxfH61AYtrk379fulp && __p_GSBKIMBdb6rOkTRK4QuS1l == __p_GSBKIMBdb6rOkTRK4QuS1l && p_postFxUpdated == __p_Jl3ipAxCaJnRLeOahB3Mqp && p_sceneWindow == __p_NZzBN9OSPnrPfyubbjDVVO && (c_color == __slot_OFk2aDwHTInOLRhEnCKPgz))
                 {
-                    p_rxS0 = p_rIV9;
+                    p_instance = p_result;
                 }
                 else
                 {
-                    p_rxS0 = new callmenamesM2023M04M27_02Application_RRKZ2oy2PvzPsTvRG6iE8t(this);
-                    p_rxS0.__p_TNEr72qfDZJB6yHt0x8HfO = p_Cxj1;
-                    p_rxS0.__p_DgNuvhHsnMZKPGeTIb0k1I = p_sphere;
-                    p_rxS0.__p_RF5KpJ3F4lpWLO75jE7C8w = p_esk7;
-                    p_rxS0.__p_MfBBibC3AENTraXAPW95Nv = p_FPY2;
-                    p_rxS0.__p_DIldyRhTBMBQcDzAUGwuXN = __p_DIldyRhTBMBQcDzAUGwuXN;
-                    p_rxS0.__p_SF0O340GV4ZKHtcULQs31A = p_BzC7;
-                    p_rxS0.__p_JIAlzq8dzaCMEBrN9uPUTh = p_bfMN;
-                    p_rxS0.__p_GaGqtB6kBiYWPqSqLmePnU = p_G738;
-                    p_rxS0.__p_O9lRy8mfkWoIBWFM5dvia0 = p_2PQ4;
-                    p_rxS0.__pin_group_Child_In_G10mLxfH61AYtrk379fulp = p_children;
-                    p_rxS0.__p_G10mLxfH61AYtrk379fulp = p_rootScene;
-                    p_rxS0.__p_GSBKIMBdb6rOkTRK4QuS1l = __p_GSBKIMBdb6rOkTRK4QuS1l;
-                    p_rxS0.__p_Jl3ipAxCaJnRLeOahB3Mqp = p_postFxUpdated;
-                    p_rxS0.__p_NZzBN9OSPnrPfyubbjDVVO = p_lFnN;
-                    p_rxS0.__slot_OFk2aDwHTInOLRhEnCKPgz = c_l0D7;
+                    p_instance = new callmenamesM2023M04M27_02Application_RRKZ2oy2PvzPsTvRG6iE8t(this);
+                    p_instance.__p_TNEr72qfDZJB6yHt0x8HfO = p_rotationLfo;
+                    p_instance.__p_DgNuvhHsnMZKPGeTIb0k1I = p_sphere;
+                    p_instance.__p_RF5KpJ3F4lpWLO75jE7C8w = p_radiusLfo;
+                    p_instance.__p_MfBBibC3AENTraXAPW95Nv = p_colorMapWithFallback;
+                    p_instance.__p_DIldyRhTBMBQcDzAUGwuXN = __p_DIldyRhTBMBQcDzAUGwuXN;
+                    p_instance.__p_SF0O340GV4ZKHtcULQs31A = p_valueMapWithFallback;
+                    p_instance.__p_JIAlzq8dzaCMEBrN9uPUTh = p_pbrMaterial;
+                    p_instance.__p_GaGqtB6kBiYWPqSqLmePnU = p_lightLfo;
+                    p_instance.__p_O9lRy8mfkWoIBWFM5dvia0 = p_light;
+                    p_instance.__pin_group_Child_In_G10mLxfH61AYtrk379fulp = p_children;
+                    p_instance.__p_G10mLxfH61AYtrk379fulp = p_rootScene;
+                    p_instance.__p_GSBKIMBdb6rOkTRK4QuS1l = __p_GSBKIMBdb6rOkTRK4QuS1l;
+                    p_instance.__p_Jl3ipAxCaJnRLeOahB3Mqp = p_postFxUpdated;
+                    p_instance.__p_NZzBN9OSPnrPfyubbjDVVO = p_sceneWindow;
+                    p_instance.__slot_OFk2aDwHTInOLRhEnCKPgz = c_color;
                 }               
-                p_rIV9 = p_rxS0;
+                p_result = p_instance;
             }
             else
             {
-                this.__p_TNEr72qfDZJB6yHt0x8HfO = p_Cxj1;
+                this.__p_TNEr72qfDZJB6yHt0x8HfO = p_rotationLfo;
                 this.__p_DgNuvhHsnMZKPGeTIb0k1I = p_sphere;
-                this.__p_RF5KpJ3F4lpWLO75jE7C8w = p_esk7;
-                this.__p_MfBBibC3AENTraXAPW95Nv = p_FPY2;
+                this.__p_RF5KpJ3F4lpWLO75jE7C8w = p_radiusLfo;
+                this.__p_MfBBibC3AENTraXAPW95Nv = p_colorMapWithFallback;
                 this.__p_DIldyRhTBMBQcDzAUGwuXN = __p_DIldyRhTBMBQcDzAUGwuXN;
-                this.__p_SF0O340GV4ZKHtcULQs31A = p_BzC7;
-                this.__p_JIAlzq8dzaCMEBrN9uPUTh = p_bfMN;
-                this.__p_GaGqtB6kBiYWPqSqLmePnU = p_G738;
-                this.__p_O9lRy8mfkWoIBWFM5dvia0 = p_2PQ4;
+                this.__p_SF0O340GV4ZKHtcULQs31A = p_valueMapWithFallback;
+                this.__p_JIAlzq8dzaCMEBrN9uPUTh = p_pbrMaterial;
+                this.__p_GaGqtB6kBiYWPqSqLmePnU = p_lightLfo;
+                this.__p_O9lRy8mfkWoIBWFM5dvia0 = p_light;
                 this.__pin_group_Child_In_G10mLxfH61AYtrk379fulp = p_children;
                 this.__p_G10mLxfH61AYtrk379fulp = p_rootScene;
                 this.__p_GSBKIMBdb6rOkTRK4QuS1l = __p_GSBKIMBdb6rOkTRK4QuS1l;
                 this.__p_Jl3ipAxCaJnRLeOahB3Mqp = p_postFxUpdated;
-                this.__p_NZzBN9OSPnrPfyubbjDVVO = p_lFnN;
-                this.__slot_OFk2aDwHTInOLRhEnCKPgz = c_l0D7;
+                this.__p_NZzBN9OSPnrPfyubbjDVVO = p_sceneWindow;
+                this.__slot_OFk2aDwHTInOLRhEnCKPgz = c_color;
             }
-            return p_rIV9;
+            return p_result;
         }
 
         
         public callmenamesM2023M04M27_02Application_RRKZ2oy2PvzPsTvRG6iE8t __Create__(VL.Core.NodeContext Node_Context)
         {
             RuntimeHelpers.EnsureSufficientExecutionStack();
-            var p_yPq0 = Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "NZzBN9OSPnrPfyubbjDVVO", (uint)341658);
-            var c_6QBo = __c_TjhD5nJfK8iMtrNUy17Acb;
+            var p_sceneWindowContext = Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "NZzBN9OSPnrPfyubbjDVVO", (uint)341658);
+            var c_bounds = __c_TjhD5nJfK8iMtrNUy17Acb;
             var c_0HLn = false;
             var c_nv87 = false;
             var c_O0Bo = true;
-            var c_MD9n = VL.Core.CompilationHelper.Deserialize<Stride.Graphics.PixelFormat>("R8G8B8A8_UNorm_SRgb", false, null, null);
-            var c_MlTn = VL.Core.CompilationHelper.Deserialize<Stride.Graphics.PixelFormat>("D24_UNorm_S8_UInt", false, null, null);
-            var p_Zbz0 = _VL_Stride_Engine_.Stride.SceneWindow_Hcvhp04ldd6NeZxLwOrv9k.Create(p_yPq0,c_6QBo, c_0HLn, c_nv87, c_O0Bo, c_MD9n, c_MlTn);
-            var p_3qE0 = _VL_Stride_Engine_.Stride.RootScene_GcBzJdp7uHFN7DqiDqkHlb.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "G10mLxfH61AYtrk379fulp", (uint)341742));
-            var p_bbF0 = _VL_Stride_Engine_.Stride.Lights.DirectionalLight_C.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "O9lRy8mfkWoIBWFM5dvia0", (uint)342279));
-            var p_0UR0 = _VL_Stride_Engine_.Stride.Models.Sphere_C.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "DgNuvhHsnMZKPGeTIb0k1I", (uint)346005));
-            var p_dOG0 = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.PBRMaterial_Metallic_FiHTnsXENg8Pe4uJCxGwGT.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "JIAlzq8dzaCMEBrN9uPUTh", (uint)346727));
-            var p_ufv0 = VL.Core.CompilationHelper.CreateNodeById(Node_Context, "Emissive", "Stride.Materials.ShadingAttributes");
-            var p_uBS0 = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap_KOxQ1z1ZXvlODfQvuwEtGx.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "MfBBibC3AENTraXAPW95Nv", (uint)347413));
-            var p_CBP0 = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValueMap_MSDYzfiuxQTMHIqVDSqrQu.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "SF0O340GV4ZKHtcULQs31A", (uint)348080));
-            var p_DqN0 = _VL_Stride_Engine_.Stride.Rendering.PostFX_C.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "Jl3ipAxCaJnRLeOahB3Mqp", (uint)349576));
-            var p_IDQ0 = VL.Core.CompilationHelper.CreateNodeById(Node_Context, "Bloom", "Stride.Rendering.PostFX");
-            var c_pKY0 = Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "TNEr72qfDZJB6yHt0x8HfO", (uint)359145);
-            var c_Y8a0 = _CoreLibBasics_.Animation.IFrameClock.Advanced._Operations_.CreateDefault();
-            var p_p6F1 = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.Create(c_pKY0, c_Y8a0);
-            var c_7wT0 = Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "GaGqtB6kBiYWPqSqLmePnU", (uint)368064);
-            var c_yoV0 = _CoreLibBasics_.Animation.IFrameClock.Advanced._Operations_.CreateDefault();
-            var p_HlT0 = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.Create(c_7wT0, c_yoV0);
-            var c_6kP0 = Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "RF5KpJ3F4lpWLO75jE7C8w", (uint)373079);
-            var c_bCj0 = _CoreLibBasics_.Animation.IFrameClock.Advanced._Operations_.CreateDefault();
-            var p_gIZC = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.Create(c_6kP0, c_bCj0);
+            var c_colorFormat = VL.Core.CompilationHelper.Deserialize<Stride.Graphics.PixelFormat>("R8G8B8A8_UNorm_SRgb", false, null, null);
+            var c_depthFormat = VL.Core.CompilationHelper.Deserialize<Stride.Graphics.PixelFormat>("D24_UNorm_S8_UInt", false, null, null);
+            var p_sceneWindow = _VL_Stride_Engine_.Stride.SceneWindow_Hcvhp04ldd6NeZxLwOrv9k.Create(p_sceneWindowContext,c_bounds, c_0HLn, c_nv87, c_O0Bo, c_colorFormat, c_depthFormat);
+            var p_rootScene = _VL_Stride_Engine_.Stride.RootScene_GcBzJdp7uHFN7DqiDqkHlb.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "G10mLxfH61AYtrk379fulp", (uint)341742));
+            var p_light = _VL_Stride_Engine_.Stride.Lights.DirectionalLight_C.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "O9lRy8mfkWoIBWFM5dvia0", (uint)342279));
+            var p_sphere = _VL_Stride_Engine_.Stride.Models.Sphere_C.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "DgNuvhHsnMZKPGeTIb0k1I", (uint)346005));
+            var p_pbrMaterial = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.PBRMaterial_Metallic_FiHTnsXENg8Pe4uJCxGwGT.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "JIAlzq8dzaCMEBrN9uPUTh", (uint)346727));
+            var p_emissive = VL.Core.CompilationHelper.CreateNodeById(Node_Context, "Emissive", "Stride.Materials.ShadingAttributes");
+            var p_colorMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap_KOxQ1z1ZXvlODfQvuwEtGx.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "MfBBibC3AENTraXAPW95Nv", (uint)347413));
+            var p_valueMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValueMap_MSDYzfiuxQTMHIqVDSqrQu.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "SF0O340GV4ZKHtcULQs31A", (uint)348080));
+            var p_postFx = _VL_Stride_Engine_.Stride.Rendering.PostFX_C.Create(Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "Jl3ipAxCaJnRLeOahB3Mqp", (uint)349576));
+            var p_bloom = VL.Core.CompilationHelper.CreateNodeById(Node_Context, "Bloom", "Stride.Rendering.PostFX");
+            var c_rotationLfoContext = Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "TNEr72qfDZJB6yHt0x8HfO", (uint)359145);
+            var c_rotationClock = _CoreLibBasics_.Animation.IFrameClock.Advanced._Operations_.CreateDefault();
+            var p_rotationLfo = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.Create(c_rotationLfoContext, c_rotationClock);
+            var c_lightLfoContext = Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "GaGqtB6kBiYWPqSqLmePnU", (uint)368064);
+            var c_lightClock = _CoreLibBasics_.Animation.IFrameClock.Advanced._Operations_.CreateDefault();
+            var p_lightLfo = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.Create(c_lightLfoContext, c_lightClock);
+            var c_radiusLfoContext = Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "RF5KpJ3F4lpWLO75jE7C8w", (uint)373079);
+            var c_radiusClock = _CoreLibBasics_.Animation.IFrameClock.Advanced._Operations_.CreateDefault();
+            var p_radiusLfo = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.Create(c_radiusLfoContext, c_radiusClock);
             var p_m1S0 = this;
             p_m1S0.__slot_OFk2aDwHTInOLRhEnCKPgz = _CoreLibBasics_.Color.RGBA._Operations_.CreateDefault();
             p_m1S0.__pin_group_Child_In_G10mLxfH61AYtrk379fulp = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Engine.Entity>();
-            p_m1S0.__p_NZzBN9OSPnrPfyubbjDVVO = p_Zbz0;
-            p_m1S0.__p_G10mLxfH61AYtrk379fulp = p_3qE0;
-            p_m1S0.__p_O9lRy8mfkWoIBWFM5dvia0 = p_bbF0;
-            p_m1S0.__p_DgNuvhHsnMZKPGeTIb0k1I = p_0UR0;
-            p_m1S0.__p_JIAlzq8dzaCMEBrN9uPUTh = p_dOG0;
-            p_m1S0.__p_DIldyRhTBMBQcDzAUGwuXN = p_ufv0;
-            p_m1S0.__p_MfBBibC3AENTraXAPW95Nv = p_uBS0;
-            p_m1S0.__p_SF0O340GV4ZKHtcULQs31A = p_CBP0;
-            p_m1S0.__p_Jl3ipAxCaJnRLeOahB3Mqp = p_DqN0;
-            p_m1S0.__p_GSBKIMBdb6rOkTRK4QuS1l = p_IDQ0;
-            p_m1S0.__p_TNEr72qfDZJB6yHt0x8HfO = p_p6F1;
-            p_m1S0.__p_GaGqtB6kBiYWPqSqLmePnU = p_HlT0;
-            p_m1S0.__p_RF5KpJ3F4lpWLO75jE7C8w = p_gIZC;
+            p_m1S0.__p_NZzBN9OSPnrPfyubbjDVVO = p_sceneWindow;
+            p_m1S0.__p_G10mLxfH61AYtrk379fulp = p_rootScene;
+            p_m1S0.__p_O9lRy8mfkWoIBWFM5dvia0 = p_light;
+            p_m1S0.__p_DgNuvhHsnMZKPGeTIb0k1I = p_sphere;
+            p_m1S0.__p_JIAlzq8dzaCMEBrN9uPUTh = p_pbrMaterial;
+            p_m1S0.__p_DIldyRhTBMBQcDzAUGwuXN = p_emissive;
+            p_m1S0.__p_MfBBibC3AENTraXAPW95Nv = p_colorMap;
+            p_m1S0.__p_SF0O340GV4ZKHtcULQs31A = p_valueMap;
+            p_m1S0.__p_Jl3ipAxCaJnRLeOahB3Mqp = p_postFx;
+            p_m1S0.__p_GSBKIMBdb6rOkTRK4QuS1l = p_bloom;
+            p_m1S0.__p_TNEr72qfDZJB6yHt0x8HfO = p_rotationLfo;
+            p_m1S0.__p_GaGqtB6kBiYWPqSqLmePnU = p_lightLfo;
+            p_m1S0.__p_RF5KpJ3F4lpWLO75jE7C8w = p_radiusLfo;
             return p_m1S0;
         }
 
@@ -423,34 +423,34 @@ namespace _callmenamesM2023M04M27_02_.Main
         
         internal callmenamesM2023M04M27_02Application_RRKZ2oy2PvzPsTvRG6iE8t __WITH__(Stride.Core.Mathematics.Color4 __slot_OFk2aDwHTInOLRhEnCKPgz, _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD __p_TNEr72qfDZJB6yHt0x8HfO, _VL_Stride_Engine_.Stride.Models.Sphere_C __p_DgNuvhHsnMZKPGeTIb0k1I, _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD __p_RF5KpJ3F4lpWLO75jE7C8w, _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap_KOxQ1z1ZXvlODfQvuwEtGx __p_MfBBibC3AENTraXAPW95Nv, VL.Core.IVLNode __p_DIldyRhTBMBQcDzAUGwuXN, _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValueMap_MSDYzfiuxQTMHIqVDSqrQu __p_SF0O340GV4ZKHtcULQs31A, _VL_Stride_Rendering_ShaderFX_.Stride.Materials.PBRMaterial_Metallic_FiHTnsXENg8Pe4uJCxGwGT __p_JIAlzq8dzaCMEBrN9uPUTh, _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD __p_GaGqtB6kBiYWPqSqLmePnU, _VL_Stride_Engine_.Stride.Lights.DirectionalLight_C __p_O9lRy8mfkWoIBWFM5dvia0, _VL_Stride_Engine_.Stride.RootScene_GcBzJdp7uHFN7DqiDqkHlb __p_G10mLxfH61AYtrk379fulp, VL.Lib.Collections.Spread<Stride.Engine.Entity> __pin_group_Child_In_G10mLxfH61AYtrk379fulp, VL.Core.IVLNode __p_GSBKIMBdb6rOkTRK4QuS1l, _VL_Stride_Engine_.Stride.Rendering.PostFX_C __p_Jl3ipAxCaJnRLeOahB3Mqp, _VL_Stride_Engine_.Stride.SceneWindow_Hcvhp04ldd6NeZxLwOrv9k __p_NZzBN9OSPnrPfyubbjDVVO)
         {
-            var p_rxS0 = this;
+            var p_result = this;
             if(this.__GetContext__().IsImmutable)
             {
-                var p_kW6O = default(callmenamesM2023M04M27_02Application_RRKZ2oy2PvzPsTvRG6iE8t);
+                var p_instance = default(callmenamesM2023M04M27_02Application_RRKZ2oy2PvzPsTvRG6iE8t);
                 if (!(__slot_OFk2aDwHTInOLRhEnCKPgz != this.__slot_OFk2aDwHTInOLRhEnCKPgz) && __p_TNEr72qfDZJB6yHt0x8HfO == this.__p_TNEr72qfDZJB6yHt0x8HfO && __p_DgNuvhHsnMZKPGeTIb0k1I == this.__p_DgNuvhHsnMZKPGeTIb0k1I && __p_RF5KpJ3F4lpWLO75jE7C8w == this.__p_RF5KpJ3F4lpWLO75jE7C8w && __p_MfBBibC3AENTraXAPW95Nv == this.__p_MfBBibC3AENTraXAPW95Nv && __p_DIldyRhTBMBQcDzAUGwuXN == this.__p_DIldyRhTBMBQcDzAUGwuXN && __p_SF0O340GV4ZKHtcULQs31A == this.__p_SF0O340GV4ZKHtcULQs31A && __p_JIAlzq8dzaCMEBrN9uPUTh == this.__p_JIAlzq8dzaCMEBrN9uPUTh && __p_GaGqtB6kBiYWPqSqLmePnU == this.__p_GaGqtB6kBiYWPqSqLmePnU && __p_O9lRy8mfkWoIBWFM5dvia0 == this.__p_O9lRy8mfkWoIBWFM5dvia0 && __p_G10mLxfH61AYtrk379fulp == this.__p_G10mLxfH61AYtrk379fulp && __pin_group_Child_In_G10mLxfH61AYtrk379fulp == this.__pin_group_Child_In_G10mLxfH61AYtrk379fulp && __p_GSBKIMBdb6rOkTRK4QuS1l == this.__p_GSBKIMBdb6rOkTRK4QuS1l && __p_Jl3ipAxCaJnRLeOahB3Mqp == this.__p_Jl3ipAxCaJnRLeOahB3Mqp && __p_NZzBN9OSPnrPfyubbjDVVO == this.__p_NZzBN9OSPnrPfyubbjDVVO)
                 {
-                    p_kW6O = p_rxS0;
+                    p_instance = p_result;
                 }
                 else
                 {
-                    p_kW6O = new callmenamesM2023M04M27_02Application_RRKZ2oy2PvzPsTvRG6iE8t(this);
-                    p_kW6O.__slot_OFk2aDwHTInOLRhEnCKPgz = __slot_OFk2aDwHTInOLRhEnCKPgz;
-                    p_kW6O.__p_TNEr72qfDZJB6yHt0x8HfO = __p_TNEr72qfDZJB6yHt0x8HfO;
-                    p_kW6O.__p_DgNuvhHsnMZKPGeTIb0k1I = __p_DgNuvhHsnMZKPGeTIb0k1I;
-                    p_kW6O.__p_RF5KpJ3F4lpWLO75jE7C8w = __p_RF5KpJ3F4lpWLO75jE7C8w;
-                    p_kW6O.__p_MfBBibC3AENTraXAPW95Nv = __p_MfBBibC3AENTraXAPW95Nv;
-                    p_kW6O.__p_DIldyRhTBMBQcDzAUGwuXN = __p_DIldyRhTBMBQcDzAUGwuXN;
-                    p_kW6O.__p_SF0O340GV4ZKHtcULQs31A = __p_SF0O340GV4ZKHtcULQs31A;
-                    p_kW6O.__p_JIAlzq8dzaCMEBrN9uPUTh = __p_JIAlzq8dzaCMEBrN9uPUTh;
-                    p_kW6O.__p_GaGqtB6kBiYWPqSqLmePnU = __p_GaGqtB6kBiYWPqSqLmePnU;
-                    p_kW6O.__p_O9lRy8mfkWoIBWFM5dvia0 = __p_O9lRy8mfkWoIBWFM5dvia0;
-                    p_kW6O.__p_G10mLxfH61AYtrk379fulp = __p_G10mLxfH61AYtrk379fulp;
-                    p_kW6O.__pin_group_Child_In_G10mLxfH61AYtrk379fulp = __pin_group_Child_In_G10mLxfH61AYtrk379fulp;
-                    p_kW6O.__p_GSBKIMBdb6rOkTRK4QuS1l = __p_GSBKIMBdb6rOkTRK4QuS1l;
-                    p_kW6O.__p_Jl3ipAxCaJnRLeOahB3Mqp = __p_Jl3ipAxCaJnRLeOahB3Mqp;
-                    p_kW6O.__p_NZzBN9OSPnrPfyubbjDVVO = __p_NZzBN9OSPnrPfyubbjDVVO;
+                    p_instance = new callmenamesM2023M04M27_02Application_RRKZ2oy2PvzPsTvRG6iE8t(this);
+                    p_instance.__slot_OFk2aDwHTInOLRhEnCKPgz = __slot_OFk2aDwHTInOLRhEnCKPgz;
+                    p_instance.__p_TNEr72qfDZJB6yHt0x8HfO = __p_TNEr72qfDZJB6yHt0x8HfO;
+                    p_instance.__p_DgNuvhHsnMZKPGeTIb0k1I = __p_DgNuvhHsnMZKPGeTIb0k1I;
+                    p_instance.__p_RF5KpJ3F4lpWLO75jE7C8w = __p_RF5KpJ3F4lpWLO75jE7C8w;
+                    p_instance.__p_MfBBibC3AENTraXAPW95Nv = __p_MfBBibC3AENTraXAPW95Nv;
+                    p_instance.__p_DIldyRhTBMBQcDzAUGwuXN = __p_DIldyRhTBMBQcDzAUGwuXN;
+                    p_instance.__p_SF0O340GV4ZKHtcULQs31A = __p_SF0O340GV4ZKHtcULQs31A;
+                    p_instance.__p_JIAlzq8dzaCMEBrN9uPUTh = __p_JIAlzq8dzaCMEBrN9uPUTh;
+                    p_instance.__p_GaGqtB6kBiYWPqSqLmePnU = __p_GaGqtB6kBiYWPqSqLmePnU;
+                    p_instance.__p_O9lRy8mfkWoIBWFM5dvia0 = __p_O9lRy8mfkWoIBWFM5dvia0;
+                    p_instance.__p_G10mLxfH61AYtrk379fulp = __p_G10mLxfH61AYtrk379fulp;
+                    p_instance.__pin_group_Child_In_G10mLxfH61AYtrk379fulp = __pin_group_Child_In_G10mLxfH61AYtrk379fulp;
+                    p_instance.__p_GSBKIMBdb6rOkTRK4QuS1l = __p_GSBKIMBdb6rOkTRK4QuS1l;
+                    p_instance.__p_Jl3ipAxCaJnRLeOahB3Mqp = __p_Jl3ipAxCaJnRLeOahB3Mqp;
+                    p_instance.__p_NZzBN9OSPnrPfyubbjDVVO = __p_NZzBN9OSPnrPfyubbjDVVO;
                 }               
-                p_rxS0 = p_kW6O;
+                p_result = p_instance;
             }
             else
             {
@@ -470,7 +470,7 @@ namespace _callmenamesM2023M04M27_02_.Main
                 this.__p_Jl3ipAxCaJnRLeOahB3Mqp = __p_Jl3ipAxCaJnRLeOahB3Mqp;
                 this.__p_NZzBN9OSPnrPfyubbjDVVO = __p_NZzBN9OSPnrPfyubbjDVVO;
             }
-            return p_rxS0;
+            return p_result;
         }
     }
 }
