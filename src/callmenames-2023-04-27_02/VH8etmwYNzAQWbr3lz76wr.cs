@@ -13,26 +13,22 @@ namespace _callmenamesM2023M04M27_02_
     {
         public void OperatorDivide(float Input_In, float Input_2_In, out float Output_Out)
         {
-            float _out = (float)Input_In / Input_2_In;
-            Output_Out = _out;
+            Output_Out = Input_In / Input_2_In;
         }
         
         public void OperatorMinus(float Input_In, float Input_2_In, out float Output_Out)
         {
-            float _out = Input_In - Input_2_In;
-            Output_Out = _out;
+            Output_Out = Input_In - Input_2_In;
         }
         
         public void OperatorMultiply(float Input_In, float Input_2_In, out float Output_Out)
         {
-            float _out = Input_In * Input_2_In;
-            Output_Out = _out;
+            Output_Out = Input_In * Input_2_In;
         }
         
         public void OperatorPlus(float Input_In, float Input_2_In, out float Output_Out)
         {
-            float _out = Input_In + Input_2_In;
-            Output_Out = _out;
+            Output_Out = Input_In + Input_2_In;
         }
     }
     

@@ -157,9 +157,8 @@ namespace _callmenamesM2023M04M27_02_.Main
             VL.Core.CompilationHelper.WritePin<VL.Stride.Shaders.ShaderFX.SetVar<System.Single>>(__p_DIldyRhTBMBQcDzAUGwuXN.Inputs[1], ref p_emissiveIntensity);
             Stride.Rendering.Materials.MaterialEmissiveMapFeature p_emissive;
             VL.Core.CompilationHelper.ReadPin<Stride.Rendering.Materials.MaterialEmissiveMapFeature>(__p_DIldyRhTBMBQcDzAUGwuXN.Outputs[0], out p_emissive);
-            Stride.Rendering.Materials.IMaterialEmissiveFeature p_emissiveFeature = p_emissive;
             var n_materialEmissive = (int)1;
-            var p_materialWithEmissive = n_materialEmissive != 0 ? __p_JIAlzq8dzaCMEBrN9uPUTh.SetEmissive(p_emissiveFeature) : __p_JIAlzq8dzaCMEBrN9uPUTh;
+            var p_materialWithEmissive = n_materialEmissive != 0 ? __p_JIAlzq8dzaCMEBrN9uPUTh.SetEmissive(p_emissive) : __p_JIAlzq8dzaCMEBrN9uPUTh;
             Stride.Rendering.Material p_material = default;
             var p_pbrMaterial = p_materialWithEmissive.Update(ref p_material);
             var n_sphereMaterial = (int)1;
@@ -206,7 +205,6 @@ namespace _callmenamesM2023M04M27_02_.Main
             var p_postFx = n_bloom != 0 ? __p_Jl3ipAxCaJnRLeOahB3Mqp.SetBloom(p_bloom) : __p_Jl3ipAxCaJnRLeOahB3Mqp;
             Stride.Rendering.Images.PostProcessingEffects p_effects = default;
             var p_postFxUpdated = p_postFx.Update(ref p_effects);
-            Stride.Rendering.Images.IPostProcessingEffects p_postEffects = p_effects;
             Stride.Engine.Entity p_camera = null;
             var p_c2a5 = true;
             var p_title = "Stride";
@@ -219,17 +217,16 @@ namespace _callmenamesM2023M04M27_02_.Main
             var p_renderers = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<_VL_Stride_Engine_.Stride.Rendering.IAdditionalSceneRenderer_I>();
             var p_windowEnabled = true;
             Stride.Games.GameWindow p_gameWindow = default;
-            var p_sceneWindow = __p_NZzBN9OSPnrPfyubbjDVVO.Update(p_sceneInstance, p_camera, p_c2a5, p_title, c_clearColor, p_clearEnabled, p_postEffects, p_postFxEnabled, p_renderGroupMask, p_unmR, p_effectName, p_renderers, p_windowEnabled, ref p_gameWindow);
+            var p_sceneWindow = __p_NZzBN9OSPnrPfyubbjDVVO.Update(p_sceneInstance, p_camera, p_c2a5, p_title, c_clearColor, p_clearEnabled, p_effects, p_postFxEnabled, p_renderGroupMask, p_unmR, p_effectName, p_renderers, p_windowEnabled, ref p_gameWindow);
             var p_hue = (System.Single)2.59;
             var p_saturation = (System.Single)2.34;
             var p_lightness = (System.Single)1.18;
             var p_alpha = (System.Single)0.69;
             var c_color = VL.Lib.ColorMath.ColorConversions.FromHSL(p_hue, p_saturation, p_lightness, p_alpha);
-            var c_fallbackColor = c_color;
             var p_premultiplyAlpha = true;
             var p_2WM1 = false;
             var n_colorMapFallback = (int)1;
-            var p_colorMapWithFallback = n_colorMapFallback != 0 ? p_colorMap.SetFallbackColor(c_fallbackColor, p_premultiplyAlpha, p_2WM1) : p_colorMap;
+            var p_colorMapWithFallback = n_colorMapFallback != 0 ? p_colorMap.SetFallbackColor(c_color, p_premultiplyAlpha, p_2WM1) : p_colorMap;
             var c_fallbackValue = (System.Single)1.1;
             var n_valueMapFallback = (int)1;
             var p_valueMapWithFallback = n_valueMapFallback != 0 ? p_valueMap.SetFallbackValue(c_fallbackValue) : p_valueMap;
@@ -313,44 +310,42 @@ namespace _callmenamesM2023M04M27_02_.Main
             var c_radiusLfoContext = Node_Context.CreateSubContext("VH8etmwYNzAQWbr3lz76wr", "RF5KpJ3F4lpWLO75jE7C8w", (uint)373079);
             var c_radiusClock = _CoreLibBasics_.Animation.IFrameClock.Advanced._Operations_.CreateDefault();
             var p_radiusLfo = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.Create(c_radiusLfoContext, c_radiusClock);
-            var p_m1S0 = this;
-            p_m1S0.__slot_OFk2aDwHTInOLRhEnCKPgz = _CoreLibBasics_.Color.RGBA._Operations_.CreateDefault();
-            p_m1S0.__pin_group_Child_In_G10mLxfH61AYtrk379fulp = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Engine.Entity>();
-            p_m1S0.__p_NZzBN9OSPnrPfyubbjDVVO = p_sceneWindow;
-            p_m1S0.__p_G10mLxfH61AYtrk379fulp = p_rootScene;
-            p_m1S0.__p_O9lRy8mfkWoIBWFM5dvia0 = p_light;
-            p_m1S0.__p_DgNuvhHsnMZKPGeTIb0k1I = p_sphere;
-            p_m1S0.__p_JIAlzq8dzaCMEBrN9uPUTh = p_pbrMaterial;
-            p_m1S0.__p_DIldyRhTBMBQcDzAUGwuXN = p_emissive;
-            p_m1S0.__p_MfBBibC3AENTraXAPW95Nv = p_colorMap;
-            p_m1S0.__p_SF0O340GV4ZKHtcULQs31A = p_valueMap;
-            p_m1S0.__p_Jl3ipAxCaJnRLeOahB3Mqp = p_postFx;
-            p_m1S0.__p_GSBKIMBdb6rOkTRK4QuS1l = p_bloom;
-            p_m1S0.__p_TNEr72qfDZJB6yHt0x8HfO = p_rotationLfo;
-            p_m1S0.__p_GaGqtB6kBiYWPqSqLmePnU = p_lightLfo;
-            p_m1S0.__p_RF5KpJ3F4lpWLO75jE7C8w = p_radiusLfo;
-            return p_m1S0;
+            this.__slot_OFk2aDwHTInOLRhEnCKPgz = _CoreLibBasics_.Color.RGBA._Operations_.CreateDefault();
+            this.__pin_group_Child_In_G10mLxfH61AYtrk379fulp = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Engine.Entity>();
+            this.__p_NZzBN9OSPnrPfyubbjDVVO = p_sceneWindow;
+            this.__p_G10mLxfH61AYtrk379fulp = p_rootScene;
+            this.__p_O9lRy8mfkWoIBWFM5dvia0 = p_light;
+            this.__p_DgNuvhHsnMZKPGeTIb0k1I = p_sphere;
+            this.__p_JIAlzq8dzaCMEBrN9uPUTh = p_pbrMaterial;
+            this.__p_DIldyRhTBMBQcDzAUGwuXN = p_emissive;
+            this.__p_MfBBibC3AENTraXAPW95Nv = p_colorMap;
+            this.__p_SF0O340GV4ZKHtcULQs31A = p_valueMap;
+            this.__p_Jl3ipAxCaJnRLeOahB3Mqp = p_postFx;
+            this.__p_GSBKIMBdb6rOkTRK4QuS1l = p_bloom;
+            this.__p_TNEr72qfDZJB6yHt0x8HfO = p_rotationLfo;
+            this.__p_GaGqtB6kBiYWPqSqLmePnU = p_lightLfo;
+            this.__p_RF5KpJ3F4lpWLO75jE7C8w = p_radiusLfo;
+            return this;
         }
 
         public callmenamesM2023M04M27_02Application_RRKZ2oy2PvzPsTvRG6iE8t __CreateDefault__()
         {
-            var p_6NM7 = this;
-            p_6NM7.__slot_OFk2aDwHTInOLRhEnCKPgz = _CoreLibBasics_.Color.RGBA._Operations_.CreateDefault();
-            p_6NM7.__pin_group_Child_In_G10mLxfH61AYtrk379fulp = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Engine.Entity>();
-            p_6NM7.__p_TNEr72qfDZJB6yHt0x8HfO = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.CreateDefault();
-            p_6NM7.__p_DgNuvhHsnMZKPGeTIb0k1I = _VL_Stride_Engine_.Stride.Models.Sphere_C.CreateDefault();
-            p_6NM7.__p_RF5KpJ3F4lpWLO75jE7C8w = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.CreateDefault();
-            p_6NM7.__p_MfBBibC3AENTraXAPW95Nv = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap_KOxQ1z1ZXvlODfQvuwEtGx.CreateDefault();
-            p_6NM7.__p_DIldyRhTBMBQcDzAUGwuXN = null;
-            p_6NM7.__p_SF0O340GV4ZKHtcULQs31A = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValueMap_MSDYzfiuxQTMHIqVDSqrQu.CreateDefault();
-            p_6NM7.__p_JIAlzq8dzaCMEBrN9uPUTh = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.PBRMaterial_Metallic_FiHTnsXENg8Pe4uJCxGwGT.CreateDefault();
-            p_6NM7.__p_GaGqtB6kBiYWPqSqLmePnU = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.CreateDefault();
-            p_6NM7.__p_O9lRy8mfkWoIBWFM5dvia0 = _VL_Stride_Engine_.Stride.Lights.DirectionalLight_C.CreateDefault();
-            p_6NM7.__p_G10mLxfH61AYtrk379fulp = _VL_Stride_Engine_.Stride.RootScene_GcBzJdp7uHFN7DqiDqkHlb.CreateDefault();
-            p_6NM7.__p_GSBKIMBdb6rOkTRK4QuS1l = null;
-            p_6NM7.__p_Jl3ipAxCaJnRLeOahB3Mqp = _VL_Stride_Engine_.Stride.Rendering.PostFX_C.CreateDefault();
-            p_6NM7.__p_NZzBN9OSPnrPfyubbjDVVO = _VL_Stride_Engine_.Stride.SceneWindow_Hcvhp04ldd6NeZxLwOrv9k.CreateDefault();
-            return p_6NM7;
+            this.__slot_OFk2aDwHTInOLRhEnCKPgz = _CoreLibBasics_.Color.RGBA._Operations_.CreateDefault();
+            this.__pin_group_Child_In_G10mLxfH61AYtrk379fulp = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<Stride.Engine.Entity>();
+            this.__p_TNEr72qfDZJB6yHt0x8HfO = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.CreateDefault();
+            this.__p_DgNuvhHsnMZKPGeTIb0k1I = _VL_Stride_Engine_.Stride.Models.Sphere_C.CreateDefault();
+            this.__p_RF5KpJ3F4lpWLO75jE7C8w = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.CreateDefault();
+            this.__p_MfBBibC3AENTraXAPW95Nv = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap_KOxQ1z1ZXvlODfQvuwEtGx.CreateDefault();
+            this.__p_DIldyRhTBMBQcDzAUGwuXN = null;
+            this.__p_SF0O340GV4ZKHtcULQs31A = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValueMap_MSDYzfiuxQTMHIqVDSqrQu.CreateDefault();
+            this.__p_JIAlzq8dzaCMEBrN9uPUTh = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.PBRMaterial_Metallic_FiHTnsXENg8Pe4uJCxGwGT.CreateDefault();
+            this.__p_GaGqtB6kBiYWPqSqLmePnU = _CoreLibBasics_.Animation.LFO_F48sA9CC7kzM1Y1LIpWRrD.CreateDefault();
+            this.__p_O9lRy8mfkWoIBWFM5dvia0 = _VL_Stride_Engine_.Stride.Lights.DirectionalLight_C.CreateDefault();
+            this.__p_G10mLxfH61AYtrk379fulp = _VL_Stride_Engine_.Stride.RootScene_GcBzJdp7uHFN7DqiDqkHlb.CreateDefault();
+            this.__p_GSBKIMBdb6rOkTRK4QuS1l = null;
+            this.__p_Jl3ipAxCaJnRLeOahB3Mqp = _VL_Stride_Engine_.Stride.Rendering.PostFX_C.CreateDefault();
+            this.__p_NZzBN9OSPnrPfyubbjDVVO = _VL_Stride_Engine_.Stride.SceneWindow_Hcvhp04ldd6NeZxLwOrv9k.CreateDefault();
+            return this;
         }
 
         
