@@ -227,7 +227,7 @@ namespace _callmenamesM2023M04M27_02_.Main
             var p_2WM1 = false;
             var n_colorMapFallback = (int)1;
             var p_colorMapWithFallback = n_colorMapFallback != 0 ? p_colorMap.SetFallbackColor(c_color, p_premultiplyAlpha, p_2WM1) : p_colorMap;
-            var c_fallbackValue = (System.Single)1.1;
+            var c_fallbackValue = __slot_PlRJ3hKiVygMQ0gpFjzvCZ;
             var n_valueMapFallback = (int)1;
             var p_valueMapWithFallback = n_valueMapFallback != 0 ? p_valueMap.SetFallbackValue(c_fallbackValue) : p_valueMap;
             var p_result = this;
